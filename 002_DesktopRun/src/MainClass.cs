@@ -1,0 +1,32 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace DesktopRun
+{
+    public class MainClass
+    {
+        [STAThread]
+        static int Main(string[] args)
+        {
+            try
+            {
+                var exeDir = Path.GetDirectoryName(typeof(MainClass).Assembly.CodeBase.Substring(8));
+                var exePath = Path.Combine(exeDir, "Alnotor.MobileSMARTS.DesktopMain.exe");
+
+                Process.Start(new ProcessStartInfo(exePath)
+                {
+                    Arguments = string.Join(" ", args)
+                });
+            }
+            catch
+            {
+                // Any failure to locate or start the program gives exit code 500.
+                return 500;
+            }
+
+            return 0;
+
+        }
+    }
+}
