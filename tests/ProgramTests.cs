@@ -16,5 +16,26 @@ namespace Tests
             Assert.False(process.WaitForExit(3000));
             process.Kill();
         }
+
+        [Fact]
+        public void LauncherStartsTheProgramBesideIt()
+        {
+            Assert.Equal(0, RunLauncher(OutputDir, "a", "b"));
+        }
+
+        [Fact]
+        public void LauncherGives500WhenTheProgramIsMissing()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(OutputDir, "DesktopRun.exe"), Path.Combine(dir, "DesktopRun.exe"));
+            Assert.Equal(500, RunLauncher(dir));
+        }
+
+        private static int RunLauncher(string dir, params string[] args)
+        {
+            var domain = AppDomain.CreateDomain("DesktopRun", null, new AppDomainSetup { ApplicationBase = dir });
+            return domain.ExecuteAssembly(Path.Combine(dir, "DesktopRun.exe"), args);
+        }
     }
 }

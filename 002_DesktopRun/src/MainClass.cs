@@ -11,7 +11,7 @@ namespace DesktopRun
         {
             try
             {
-                var exeDir = Path.GetDirectoryName(typeof(MainClass).Assembly.CodeBase.Substring(8));
+                var exeDir = Path.GetDirectoryName(new Uri(typeof(MainClass).Assembly.CodeBase).LocalPath);
                 var exePath = Path.Combine(exeDir, "Alnotor.MobileSMARTS.DesktopMain.exe");
 
                 Process.Start(new ProcessStartInfo(exePath)
