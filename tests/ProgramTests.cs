@@ -24,12 +24,18 @@ namespace Tests
         }
 
         [Fact]
-        public void LauncherGives500WhenTheProgramIsMissing()
+        public void LauncherGives500OrPassesEachArgumentWhole()
         {
             var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(OutputDir, "DesktopRun.exe"), Path.Combine(dir, "DesktopRun.exe"));
             Assert.Equal(500, RunLauncher(dir));
+            var program = Path.Combine(dir, "Alnotor.MobileSMARTS.DesktopMain.exe");
+            File.WriteAllText(program, "#!/bin/sh\nprintf %s/ \"$@\">$0.txt");
+            Process.Start("chmod", "+x " + program).WaitForExit();
+            RunLauncher(dir, @"my folder\", "x");
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(@"my folder\/x/", File.ReadAllText(program + ".txt"));
         }
 
         private static int RunLauncher(string dir, params string[] args)

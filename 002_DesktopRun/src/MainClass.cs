@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace DesktopRun
 {
@@ -16,7 +17,7 @@ namespace DesktopRun
 
                 Process.Start(new ProcessStartInfo(exePath)
                 {
-                    Arguments = string.Join(" ", args)
+                    Arguments = string.Join(" ", Array.ConvertAll(args, a => "\"" + Regex.Replace(a, @"(\\*)(?=""|\z)", "$1$1").Replace("\"", "\\\"") + "\""))
                 });
             }
             catch
