@@ -18,13 +18,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LauncherStartsTheProgramBesideIt()
-        {
-            Assert.Equal(0, RunLauncher(OutputDir, "a", "b"));
-        }
-
-        [Fact]
-        public void LauncherGives500OrPassesEachArgumentWhole()
+        public void LauncherStartsTheProgramBesideItWithEachArgumentWholeOrGives500()
         {
             var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
@@ -33,7 +27,7 @@ namespace Tests
             var program = Path.Combine(dir, "Alnotor.MobileSMARTS.DesktopMain.exe");
             File.WriteAllText(program, "#!/bin/sh\nprintf %s/ \"$@\">$0.txt");
             Process.Start("chmod", "+x " + program).WaitForExit();
-            RunLauncher(dir, @"my folder\", "x");
+            Assert.Equal(0, RunLauncher(dir, @"my folder\", "x"));
             System.Threading.Thread.Sleep(1000);
             Assert.Equal(@"my folder\/x/", File.ReadAllText(program + ".txt"));
         }
